@@ -1,0 +1,282 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO.Ports;
+
+
+
+namespace App
+{
+    /// <summary>
+    /// バーコードリーダー動作チェック
+    /// </summary>
+    public partial class FrmUtility : FrmInheritClient
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public FrmUtility()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 画面ロード
+        /// </summary>
+        protected override void LoadingInitialize()
+        {
+            //ファンクションキー
+            InitFuncButton();
+            InitFuncButton(FuncButton.F1, new FuncButtonEventDelegate(TestPrint), false);
+            InitFuncButton(FuncButton.F5, new FuncButtonEventDelegate(PingDb), false);
+            InitFuncButton(FuncButton.F12, new FuncButtonEventDelegate(Unload), false);
+
+            //バーコードリーダー読み取りテキストボックスのIFをセット
+            this.TxtRecvBarcode = this.txtReadCd;
+
+            this.ActRecvBarcode = null;
+        }
+
+        /// <summary>
+        /// ディスポーズ
+        /// </summary>
+        protected override void Terminate()
+        {
+            //前画面へ戻る
+            AppContext.GetInstance.TransitionBack(this);
+        }
+
+        /// <summary>
+        /// ラベル印字テスト
+        /// </summary>
+        private void TestPrint()
+        {
+            //入力チェック
+            if (TestPrintValidate() == false) { return; }
+
+            //実行
+            TestPrintExec();
+
+            //完了メッセージ
+            Notice("MSG_I_10501");
+        }
+
+        /// <summary>
+        /// 入力チェック
+        /// </summary>
+        private bool TestPrintValidate()
+        {
+            if (string.IsNullOrEmpty(txtX.Text))
+            {
+                Notice("MSG_W_10501");
+                txtX.Focus();
+                return false;
+            }
+
+            if (string.IsNullOrEmpty(txtY.Text))
+            {
+                Notice("MSG_W_10502");
+                txtY.Focus();
+                return false;
+            }
+
+            if (string.IsNullOrEmpty(txtPrintValue.Text))
+            {
+                Notice("MSG_W_10503");
+                txtPrintValue.Focus();
+                return false;
+            }
+
+            //確認メッセージ
+            return MsgBox("MSG_A_10501");
+        }
+
+        /// <summary>
+        /// 実行
+        /// </summary>
+        private void TestPrintExec()
+        {
+            // ラベル印刷用の入力値を取得
+            var sb = new StringBuilder();
+            string x = this.txtX.Text;
+            string y = this.txtY.Text;
+            string printValue = this.txtPrintValue.Text;
+
+            //印字テスト送信
+            PrintDocument doc = new PrintDocument();
+            doc.PrintController = new StandardPrintController(); // コントローラー設定
+
+            doc.PrintPage += new PrintPageEventHandler(TestPrintExecHandler);
+            doc.Print();  // プリントドキュメントのPrintメソッドを呼び出して印刷
+        }
+
+        private void TestPrintExecHandler(object sender, PrintPageEventArgs e)
+        {
+            // 単位をmmに設定
+            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+
+            // 描画処理呼出し
+            ParseCommand(e.Graphics);
+
+            // 印刷終了
+            e.HasMorePages = false;
+        }
+
+        /// <summary>
+        /// Ping
+        /// </summary>
+        private void PingDb()
+        {
+            Ping(Config.GetInstance.DbServer);
+        }
+
+        /// <summary>
+        /// Ping
+        /// </summary>
+        /// <param name="ipAddr">IP</param>
+        private void Ping(string ipAddr)
+        {
+            // ホスト名またはIPアドレスとして不正な値はコマンドに渡さない
+            if (Uri.CheckHostName(ipAddr) == UriHostNameType.Unknown) { return; }
+
+            Process p1 = new Process();
+
+            // 起動するシェル
+            p1.StartInfo.FileName = System.Environment.GetEnvironmentVariable("ComSpec");
+            // シェルを使用する
+            p1.StartInfo.UseShellExecute = true;
+            // 標準出力をリダイレクト
+            p1.StartInfo.RedirectStandardOutput = false;
+            // 標準入力をリダイレクト
+            p1.StartInfo.RedirectStandardInput = false;
+            // コンソール・ウィンドウの開閉指定
+            p1.StartInfo.CreateNoWindow = false;
+
+            p1.StartInfo.Arguments = string.Format(@"/c ping -t {0}", ipAddr);
+
+            // 起動
+            p1.Start();
+
+            // プロセスの解放
+            p1.Close();
+        }
+
+        /// <summary>
+        /// ラベル文字列とバーコードを印字
+        /// </summary>
+        private void ParseCommand(Graphics g)
+        {
+            //ラベル文字列表示
+            DrawString(g);
+
+            //バーコード
+            DrawCode(g);
+        }
+
+        /// <summary>
+        /// ラベル文字列表示
+        /// </summary>
+        private void DrawString(Graphics g)
+        {
+            //TOコード
+            string familyName = "ＭＳ ゴシック";//フォント名
+            FontStyle fontStyle = FontStyle.Bold;//スタイル
+            float emSize = 12;//サイズ.フォントサイズ！！！
+            Color fontColor = Color.Black;//色
+
+            int x = Util.GetInt(this.txtX.Text);
+            int y = Util.GetInt(this.txtY.Text);
+            string value = this.txtPrintValue.Text;
+            StringFormat stringFormat = new StringFormat();
+
+            using (var c = new SolidBrush(fontColor))
+            using (Font font = new Font(familyName, emSize, fontStyle))
+            {
+                g.DrawString(value, font, c, new PointF(x, y + 22), stringFormat);//22mm
+            }
+        }
+
+        /// <summary>
+        /// バーコード
+        /// </summary>
+        private void DrawCode(Graphics g)
+        {
+            // 印字パラメータ
+            var type = string.Empty;
+            var paramHH = this.txtPrintValue.Text.Substring(0, 1);
+            var paramLL = this.txtPrintValue.Text.Substring(this.txtPrintValue.Text.Length - 1);
+            var value = this.txtPrintValue.Text;
+            int x = Util.GetInt(this.txtX.Text);
+            int y = Util.GetInt(this.txtY.Text);
+
+            int wSize = 40;
+            int hSize = 20;
+
+            if (rdoCode39.Checked)
+            {
+                g.DrawImage(GenerateBarcode(paramHH + value + paramLL, "Code39"), x, y, wSize, hSize);
+            }
+            else if (rdoCode128.Checked)
+            {
+                g.DrawImage(GenerateBarcode(value, "Code128"), x, y, wSize, hSize);
+            }
+            else
+            {
+                g.DrawImage(GenerateBarcode(paramHH + value + paramLL, "Nw7"), x, y, wSize, hSize);
+            }
+        }
+
+        /// <summary>
+        /// バーコードを生成する
+        /// </summary>
+        /// <param name="url">バーコード化する値</param>
+        /// <param name="type">バーコード種別</param>
+        /// <returns>バーコード画像</returns>
+        private Bitmap GenerateBarcode(string url, string type)
+        {
+            ZXing.BarcodeWriter jcBarcode = null;
+
+            // バーコードタイプごとに設定を定める
+            if (rdoCode39.Checked)
+            {
+                jcBarcode = new ZXing.BarcodeWriter
+                {
+                    Format = ZXing.BarcodeFormat.CODE_39,
+                    Options = new ZXing.Common.EncodingOptions
+                    {
+                        PureBarcode = true,
+                    },
+                };
+            }
+            else if (rdoCode128.Checked)
+            {
+                jcBarcode = new ZXing.BarcodeWriter
+                {
+                    Format = ZXing.BarcodeFormat.CODE_128,
+                    Options = new ZXing.Common.EncodingOptions
+                    {
+                        PureBarcode = true,
+                        Margin = 1,
+                    }
+                };
+            }
+            else if (type == "Nw7")
+            {
+                jcBarcode = new ZXing.BarcodeWriter
+                {
+                    Format = ZXing.BarcodeFormat.CODABAR,
+                    Options = new ZXing.Common.EncodingOptions
+                    {
+                        PureBarcode = true,
+                    }
+                };
+            }
+
+            // バーコード生成
+            return jcBarcode.Write(url);
+        }
+    }
+}
