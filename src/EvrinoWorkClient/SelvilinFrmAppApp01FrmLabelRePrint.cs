@@ -62,8 +62,8 @@ namespace App
         {
             // ボタン初期化
             base.InitFuncButton();
-            base.InitFuncButton(FuncButton.Function1, this.Print, false);
-            base.InitFuncButton(FuncButton.Function12, this.Unload, false);
+            base.InitFuncButton(FuncButton.F01, this.Print, false);
+            base.InitFuncButton(FuncButton.F12, this.Unload, false);
 
             // 独自宣言
             // 入力バーコードの指定
@@ -316,7 +316,7 @@ namespace App
             // ログに出力するメッセージ
             if (id.Substring(4, 1) == "I")
             {
-                Database.GetInstance.PutLog(logType, message, $@"注文番号=>{this.txtOrderNo.Text}／伝票番号=>{this.lblDelvNoVal.Text}／発送会社=>{this.lblShipNmVal.Text}／個口数=>{this.WorkQt}／作業者名=>{this.txtWorkerNm.Text}", 3);
+                Database.GetInstance.PutLog(logType, message, $@"注文番号=>{this.txtOrderNo.Text}／伝票番号=>{this.txtDelvNo.Text}／発送会社=>{this.lblShipNmVal.Text}／個口数=>{this.WorkQt}／作業者名=>{this.txtWorkerNm.Text}", 3);
             }
             else
             {

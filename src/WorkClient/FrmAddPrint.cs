@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.ApplicationServices;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -502,6 +501,7 @@ namespace App
             string shipNm = GetShipNm(printRtn.shipCd);
 
             this.lblShipNmVal.Text = shipNm;
+            this.lblDelvNoVal.Text = printRtn.delvNo;
 
             rdoShip01.Checked = false;
             rdoShip01.Checked = false;

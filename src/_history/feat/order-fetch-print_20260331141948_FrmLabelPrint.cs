@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using App.Models;
 using Evrino.Core;
-using Evrino.WinForms;
 
 namespace App
 {
@@ -50,8 +49,8 @@ namespace App
         {
             // ファンクションボタンの初期化
             InitFuncButton();
-            InitFuncButton(FuncButton.Func01, Print, true);
-            InitFuncButton(FuncButton.Func12, this.Unload, true);
+            InitFuncButton(FuncButton.F01, Print, true);
+            InitFuncButton(FuncButton.F12, this.Unload, true);
 
             TxtRecvBarcode = txtOrderNo;
             ActRecvBarcode = Print;
@@ -830,7 +829,7 @@ namespace App
             bp.Append(":SHIP_DATE", DbParameterType.NVarChar, null);
             bp.Append(":DELV_DATE", DbParameterType.NVarChar, data.DelvDate);
             bp.Append(":DELV_TIME_DV", DbParameterType.NVarChar, data.DelvTimeDv);
-            bp.Append(":WORK_QT", DbParameterType.Numeric, null);
+            bp.Append(":WORK_QT", DbParameterType.Numeric, wkQt);
             bp.Append(":NEWS_01", DbParameterType.NVarChar, data.News01);
             bp.Append(":NEWS_02", DbParameterType.NVarChar, null);
             bp.Append(":NEWS_03", DbParameterType.NVarChar, null);
@@ -907,28 +906,28 @@ namespace App
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.lblNote = new Evrino.WinForms.LabelEx();
-            this.lblOrderNo = new Evrino.WinForms.LabelEx();
-            this.lblDelvNo = new Evrino.WinForms.LabelEx();
-            this.btnF12 = new Evrino.WinForms.ButtonEx();
-            this.lblShipCd = new Evrino.WinForms.LabelEx();
-            this.lblPrintCnt = new Evrino.WinForms.LabelEx();
-            this.dgvData = new Evrino.WinForms.DataGridViewEx();
+            this.lblNote = new App.LabelEx();
+            this.lblOrderNo = new App.LabelEx();
+            this.lblDelvNo = new App.LabelEx();
+            this.btnF12 = new App.ButtonEx();
+            this.lblShipCd = new App.LabelEx();
+            this.lblPrintCnt = new App.LabelEx();
+            this.dgvData = new App.DataGridViewEx();
             this.colUpdated = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colOrderNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDelvNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colShipNm = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colWorkQt = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lblPrintHistory = new Evrino.WinForms.LabelEx();
-            this.lblShipNmVal = new Evrino.WinForms.LabelEx();
-            this.lblDelvNoVal = new Evrino.WinForms.LabelEx();
-            this.txtOrderNo = new Evrino.WinForms.TextBoxEx();
+            this.lblPrintHistory = new App.LabelEx();
+            this.lblShipNmVal = new App.LabelEx();
+            this.lblDelvNoVal = new App.LabelEx();
+            this.txtOrderNo = new App.TextBoxEx();
             this.picShipNm = new System.Windows.Forms.PictureBox();
             this.picDelvNo = new System.Windows.Forms.PictureBox();
-            this.btnF01 = new Evrino.WinForms.ButtonEx();
+            this.btnF01 = new App.ButtonEx();
             this.picItemNo = new System.Windows.Forms.PictureBox();
-            this.lblPrintCntVal = new Evrino.WinForms.LabelEx();
-            this.lblPrintHistoryComment = new Evrino.WinForms.LabelEx();
+            this.lblPrintCntVal = new App.LabelEx();
+            this.lblPrintHistoryComment = new App.LabelEx();
             this.pnlHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pctBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).BeginInit();

@@ -30,8 +30,8 @@ namespace App
         {
             //ファンクションキー
             InitFuncButton();
-            InitFuncButton(FuncButton.F1, new FuncButtonEventDelegate(TestPrint), false);
-            InitFuncButton(FuncButton.F5, new FuncButtonEventDelegate(PingDb), false);
+            InitFuncButton(FuncButton.F01, new FuncButtonEventDelegate(TestPrint), false);
+            InitFuncButton(FuncButton.F05, new FuncButtonEventDelegate(PingDb), false);
             InitFuncButton(FuncButton.F12, new FuncButtonEventDelegate(Unload), false);
 
             //バーコードリーダー読み取りテキストボックスのIFをセット
