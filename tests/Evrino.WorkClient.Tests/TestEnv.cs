@@ -148,13 +148,16 @@ public static class TestEnv
 			RedirectStandardOutput = true,
 			RedirectStandardError = true,
 		});
-		AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+		EventHandler stop = (sender, e) =>
 		{
 			if (!api.HasExited)
 			{
 				api.Kill();
 			}
 		};
+		// the runner ends the tests' domain, or the process where it runs them in its own domain
+		AppDomain.CurrentDomain.DomainUnload += stop;
+		AppDomain.CurrentDomain.ProcessExit += stop;
 		Stopwatch watch = Stopwatch.StartNew();
 		while (watch.ElapsedMilliseconds < 10000)
 		{

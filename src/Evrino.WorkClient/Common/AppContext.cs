@@ -24,7 +24,7 @@ public class AppContext
 			{
 				Logger.Output(1, frmInit.InitException);
 				MessageBox.Show(frmInit.InitException.Message, frmInit.Tag.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
-				Application.Exit();
+				System.Environment.Exit(1);
 				return new ApplicationContext();
 			}
 		}
