@@ -155,7 +155,7 @@ public static class TestEnv
 				api.Kill();
 			}
 		};
-		// the runner ends the tests' domain, or the process where it runs them in its own domain
+		// DomainUnload where the runner gives the tests their own domain, ProcessExit where it runs them in the default one
 		AppDomain.CurrentDomain.DomainUnload += stop;
 		AppDomain.CurrentDomain.ProcessExit += stop;
 		Stopwatch watch = Stopwatch.StartNew();
