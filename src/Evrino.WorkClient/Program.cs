@@ -32,6 +32,9 @@ namespace App
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(AppContext.GetInstance.Initialize(new FrmSignIn()));
+
+            // 終了まで多重起動チェックのミューテックスを保持する
+            GC.KeepAlive(mutex);
         }
 
         /// <summary>

@@ -157,10 +157,13 @@ namespace App
                 e.Handled = true;
                 Rectangle r = e.CellBounds;
                 r.Inflate(-5, -3);
-                TextRenderer.DrawText(
-                e.Graphics, (e.RowIndex + 1).ToString(), new Font("BIZ UDゴシック", 12F, FontStyle.Regular)
-                    , r, fc,
-                    TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                using (Font font = new Font("BIZ UDゴシック", 12F, FontStyle.Regular))
+                {
+                    TextRenderer.DrawText(
+                    e.Graphics, (e.RowIndex + 1).ToString(), font
+                        , r, fc,
+                        TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                }
             }
         }
 
@@ -263,7 +266,7 @@ namespace App
         private bool OrderChk()
         {
             // 対象が未選択の場合のメッセージ表示
-            if (dgvData.SelectedRows.Count == 0)
+            if (!dgvData.Rows.Cast<DataGridViewRow>().Any(row => (bool)row.Cells[colChk.Index].Value))
             {
                 Notice("MSG_W_90004");
                 return false;

@@ -139,12 +139,15 @@ namespace App
                 var rect = e.CellBounds;
                 rect.Inflate(-5, -3);
 
-                TextRenderer.DrawText(e.Graphics,
-                    (e.RowIndex + 1).ToString(),
-                    new Font("BIZ UDゴシック", 12F),
-                    rect,
-                    fore,
-                    TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                using (var font = new Font("BIZ UDゴシック", 12F))
+                {
+                    TextRenderer.DrawText(e.Graphics,
+                        (e.RowIndex + 1).ToString(),
+                        font,
+                        rect,
+                        fore,
+                        TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                }
             }
         }
 

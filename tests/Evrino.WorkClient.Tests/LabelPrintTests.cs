@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using App;
 using Xunit;
+using SendOrPostCallback = System.Threading.SendOrPostCallback;
+using SynchronizationContext = System.Threading.SynchronizationContext;
 using static Evrino.WorkClient.Tests.TestEnv;
 
 namespace Evrino.WorkClient.Tests;
@@ -22,6 +25,18 @@ public class LabelPrintTests
 		Field<TextBox>(screen, "txtOrderNo").Text = orderNo;
 		Key(screen, Keys.Enter);
 		Assert.True(Pump(() => notice.Text != ""));
+	}
+
+	/// <summary>Runs what the screen posts back at once and keeps what it threw.</summary>
+	private class PostedErrors : SynchronizationContext
+	{
+		public Exception Error;
+
+		public override void Post(SendOrPostCallback callback, object state)
+		{
+			try { callback(state); }
+			catch (Exception ex) { Error = ex; }
+		}
 	}
 
 	[Fact]
@@ -97,9 +112,14 @@ public class LabelPrintTests
 			Scan(screen, "B0001");
 			cancel = true;
 			Field<TextBox>(screen, "txtOrderNo").Text = "B0002";
+			PostedErrors posted = new PostedErrors();
+			SynchronizationContext ui = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(posted);
 			Key(screen, Keys.Enter);
+			SynchronizationContext.SetSynchronizationContext(ui);
 			dialogUser.Dispose();
 
+			Assert.Null(posted.Error);
 			Assert.Equal(Msg("MSG_W_10203"), warning);
 			Assert.Equal("SBS", Field<Label>(screen, "lblShipNmVal").Text);
 			var print = Query("SELECT ORDER_NO, SHIP_CD, DELV_NO, WORK_QT, RETURN_NM FROM T_PRINT").Rows.Cast<System.Data.DataRow>().Single();

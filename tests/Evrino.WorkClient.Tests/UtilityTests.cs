@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,11 +58,18 @@ public class UtilityTests
 
 		// the cups-pdf printer writes the page into the user's PDF folder
 		Stopwatch watch = Stopwatch.StartNew();
-		while (!(Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Any(f => File.GetLastWriteTime(f) > start && PdfText(f).Contains("TEST12345"))))
+		string page;
+		while ((page = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) > start && PdfText(f).Contains("TEST12345")) : null) == null)
 		{
 			Assert.True(watch.ElapsedMilliseconds < 30000, "no page with the value was printed");
 			System.Threading.Thread.Sleep(500);
 		}
+
+		// the CODE39 barcode on the page reads as the value itself
+		string png = Path.Combine(BaseDir, "page");
+		Process.Start(new ProcessStartInfo("pdftoppm", $"-r 600 -png -singlefile \"{page}\" \"{png}\"") { UseShellExecute = false }).WaitForExit();
+		using Bitmap image = new Bitmap(png + ".png");
+		Assert.Equal("TEST12345", new ZXing.BarcodeReader().Decode(image)?.Text);
 	}
 
 	[Fact]
@@ -103,6 +112,32 @@ public class UtilityTests
 			Assert.True(Pump(() => Notice(labelPrint) != ""));
 			Assert.Equal(Msg("MSG_I_10201"), Notice(labelPrint));
 			Assert.Equal("A0002", Field<TextBox>(labelPrint, "txtOrderNo").Text);
+		});
+	}
+
+	[Fact]
+	public void ReaderPortThatWontOpenOrIsClosedLeavesScreenWorking()
+	{
+		string settings = Path.Combine(BaseDir, "MissingReader.xml");
+		File.WriteAllText(settings, File.ReadAllText(Path.Combine(BaseDir, "Settings.xml")).Replace("<ScannerPort></ScannerPort>", "<ScannerPort>/dev/no-reader</ScannerPort>"));
+		MethodInfo onActivated = typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance);
+		MethodInfo dataReceived = typeof(FrmInheritBase).GetMethod("Scanner_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+		Ui(() =>
+		{
+			FrmInheritBase utility = Open();
+			Config.GetInstance.LoadSettings(settings);
+			try
+			{
+				onActivated.Invoke(utility, new object[] { EventArgs.Empty });
+				Assert.Null(Field<SerialPort>(utility, "scanner"));
+
+				// a code that arrives as the port is being closed
+				dataReceived.Invoke(utility, new object[] { new SerialPort("/dev/no-reader"), null });
+			}
+			finally
+			{
+				Config.GetInstance.LoadSettings("Settings.xml");
+			}
 		});
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -234,10 +235,20 @@ public class FrmInheritBase : Form
 		{
 			return;
 		}
-		scanner = new SerialPort(Config.GetInstance.ScannerPort);
-		scanner.NewLine = "\r";
-		scanner.DataReceived += Scanner_DataReceived;
-		scanner.Open();
+		SerialPort port = new SerialPort(Config.GetInstance.ScannerPort);
+		port.NewLine = "\r";
+		port.DataReceived += Scanner_DataReceived;
+		try
+		{
+			port.Open();
+			scanner = port;
+		}
+		catch (Exception ex)
+		{
+			// 開けないときは次の画面アクティブ時に再度開く
+			port.Dispose();
+			Logger.Output(1, ex);
+		}
 	}
 
 	private void CloseScanner()
@@ -248,7 +259,14 @@ public class FrmInheritBase : Form
 
 	private void Scanner_DataReceived(object sender, SerialDataReceivedEventArgs e)
 	{
-		string code = ((SerialPort)sender).ReadLine().Trim();
-		BeginInvoke(new Action(() => RecvBarcode(code)));
+		try
+		{
+			string code = ((SerialPort)sender).ReadLine().Trim();
+			BeginInvoke(new Action(() => RecvBarcode(code)));
+		}
+		catch (Exception ex) when (ex is InvalidOperationException || ex is IOException)
+		{
+			// 読取中にポートを閉じた・画面を閉じた場合は読取値を破棄する
+		}
 	}
 }

@@ -112,8 +112,11 @@ namespace App
                 e.Handled = true;
                 Rectangle rect = e.CellBounds;
                 rect.Inflate(-5, -3);
-                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), new Font("BIZ UDゴシック", 12F, FontStyle.Regular), rect,
-                    ci, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                using (Font font = new Font("BIZ UDゴシック", 12F, FontStyle.Regular))
+                {
+                    TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), font, rect,
+                        ci, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                }
             }
         }
 
@@ -191,7 +194,7 @@ namespace App
                 int shipCd = SearchOrderShipCd(txtOrderNo.Text);
 
                 // 注文番号を指定して印刷データを取得する
-                InsertPrint(txtOrderNo.Text, shipCd);
+                if (!InsertPrint(txtOrderNo.Text, shipCd)) { return; }
                 // 表示更新
                 Disp();
                 Search();
@@ -208,7 +211,7 @@ namespace App
                     if (InsertOrder(orderData.Data))
                     {
                         // 注文番号を指定して印刷データを取得する
-                        InsertPrint(orderData.Data.OrderNo, orderData.Data.ShipCd);
+                        if (!InsertPrint(orderData.Data.OrderNo, orderData.Data.ShipCd)) { return; }
                         // 表示更新
                         Disp();
                         Search();
@@ -560,7 +563,8 @@ namespace App
         /// </summary>
         /// <param name="orderNo">注文番号</param>
         /// <param name="shipCd">配送会社</param>
-        private void InsertPrint(string orderNo, int shipCd)
+        /// <returns>登録:true 配送会社選択のキャンセル:false</returns>
+        private bool InsertPrint(string orderNo, int shipCd)
         {
             StringBuilder sb = new StringBuilder();
             BindParams bp = new BindParams();
@@ -587,7 +591,7 @@ namespace App
                         else
                         {
                             //キャンセルの場合
-                            return;
+                            return false;
                         }
                     }
                 }
@@ -603,6 +607,7 @@ namespace App
             bp.Append("p4", DbParameterType.VarChar, Config.GetInstance.LineNo);
 
             Database.GetInstance.Execute(sb, bp);
+            return true;
         }
 
         /// <summary>

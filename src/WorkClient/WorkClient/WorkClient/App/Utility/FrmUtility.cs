@@ -217,15 +217,24 @@ namespace App
 
             if (rdoCode39.Checked)
             {
-                g.DrawImage(GenerateBarcode(paramHH + value + paramLL, "Code39"), x, y, wSize, hSize);
+                using (Bitmap barcode = GenerateBarcode(value, "Code39"))
+                {
+                    g.DrawImage(barcode, x, y, wSize, hSize);
+                }
             }
             else if (rdoCode128.Checked)
             {
-                g.DrawImage(GenerateBarcode(value, "Code128"), x, y, wSize, hSize);
+                using (Bitmap barcode = GenerateBarcode(value, "Code128"))
+                {
+                    g.DrawImage(barcode, x, y, wSize, hSize);
+                }
             }
             else
             {
-                g.DrawImage(GenerateBarcode(paramHH + value + paramLL, "Nw7"), x, y, wSize, hSize);
+                using (Bitmap barcode = GenerateBarcode(value, "Nw7"))
+                {
+                    g.DrawImage(barcode, x, y, wSize, hSize);
+                }
             }
         }
 
