@@ -206,8 +206,6 @@ namespace App
         {
             // 印字パラメータ
             var type = string.Empty;
-            var paramHH = this.txtPrintValue.Text.Substring(0, 1);
-            var paramLL = this.txtPrintValue.Text.Substring(this.txtPrintValue.Text.Length - 1);
             var value = this.txtPrintValue.Text;
             int x = Util.GetInt(this.txtX.Text);
             int y = Util.GetInt(this.txtY.Text);
