@@ -35,11 +35,11 @@ namespace App
         private TextBoxEx txtOrderNo;
         private TextBoxEx txtWorkerNm;
         private LabelEx lblWorkerNm;
-        private DataGridViewTextBoxColumn colDelvDate;
+        private DataGridViewTextBoxColumn colUpdated;
         private DataGridViewTextBoxColumn colOrderNo;
         private DataGridViewTextBoxColumn colDelvNo;
-        private DataGridViewTextBoxColumn colShipCd;
-        private DataGridViewTextBoxColumn colPrintCnt;
+        private DataGridViewTextBoxColumn colShipNm;
+        private DataGridViewTextBoxColumn colWorkQt;
         private PanelEx pnlShipCd;
         private RadioButton rdoShip01;
         private RadioButton rdoShip04;
@@ -507,9 +507,9 @@ namespace App
             this.lblDelvNoVal.Text = printRtn.delvNo;
 
             rdoShip01.Checked = false;
-            rdoShip01.Checked = false;
-            rdoShip01.Checked = false;
-            rdoShip01.Checked = false;
+            rdoShip02.Checked = false;
+            rdoShip03.Checked = false;
+            rdoShip04.Checked = false;
 
             pnlShipCd.SetValue(printRtn.shipCd);
         }
@@ -609,11 +609,11 @@ namespace App
             this.lblShipNmVal = new LabelEx();
             this.lblPrintHistory = new LabelEx();
             this.dgvData = new DataGridViewEx();
-            this.colDelvDate = new DataGridViewTextBoxColumn();
+            this.colUpdated = new DataGridViewTextBoxColumn();
             this.colOrderNo = new DataGridViewTextBoxColumn();
             this.colDelvNo = new DataGridViewTextBoxColumn();
-            this.colShipCd = new DataGridViewTextBoxColumn();
-            this.colPrintCnt = new DataGridViewTextBoxColumn();
+            this.colShipNm = new DataGridViewTextBoxColumn();
+            this.colWorkQt = new DataGridViewTextBoxColumn();
             this.lblPrintCnt = new LabelEx();
             this.lblShipCd = new LabelEx();
             this.lblDelvNo = new LabelEx();
@@ -759,11 +759,11 @@ namespace App
                 | AnchorStyles.Right)));
             this.dgvData.ColumnHeadersHeight = 30;
             this.dgvData.Columns.AddRange(new DataGridViewColumn[] {
-                this.colDelvDate,
+                this.colUpdated,
                 this.colOrderNo,
                 this.colDelvNo,
-                this.colShipCd,
-                this.colPrintCnt});
+                this.colShipNm,
+                this.colWorkQt});
             this.dgvData.DrawLine = true;
             this.dgvData.FontSize = 0F;
             this.dgvData.Frm = null;
@@ -776,15 +776,15 @@ namespace App
             this.dgvData.TabIndex = 1126;
             this.dgvData.TabStop = false;
             //
-            // colDelvDate
+            // colUpdated
             //
-            this.colDelvDate.DataPropertyName = "UPDATED";
+            this.colUpdated.DataPropertyName = "UPDATED";
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            this.colDelvDate.DefaultCellStyle = dataGridViewCellStyle1;
-            this.colDelvDate.HeaderText = "日時";
-            this.colDelvDate.Name = "colDelvDate";
-            this.colDelvDate.ReadOnly = true;
-            this.colDelvDate.Width = 180;
+            this.colUpdated.DefaultCellStyle = dataGridViewCellStyle1;
+            this.colUpdated.HeaderText = "日時";
+            this.colUpdated.Name = "colUpdated";
+            this.colUpdated.ReadOnly = true;
+            this.colUpdated.Width = 180;
             //
             // colOrderNo
             //
@@ -802,25 +802,25 @@ namespace App
             this.colDelvNo.ReadOnly = true;
             this.colDelvNo.Width = 144;
             //
-            // colShipCd
+            // colShipNm
             //
-            this.colShipCd.DataPropertyName = "SHIP_NM";
+            this.colShipNm.DataPropertyName = "SHIP_NM";
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            this.colShipCd.DefaultCellStyle = dataGridViewCellStyle2;
-            this.colShipCd.HeaderText = "配送会社";
-            this.colShipCd.Name = "colShipCd";
-            this.colShipCd.ReadOnly = true;
-            this.colShipCd.Width = 144;
+            this.colShipNm.DefaultCellStyle = dataGridViewCellStyle2;
+            this.colShipNm.HeaderText = "配送会社";
+            this.colShipNm.Name = "colShipNm";
+            this.colShipNm.ReadOnly = true;
+            this.colShipNm.Width = 144;
             //
-            // colPrintCnt
+            // colWorkQt
             //
-            this.colPrintCnt.DataPropertyName = "WORK_QT";
+            this.colWorkQt.DataPropertyName = "WORK_QT";
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.colPrintCnt.DefaultCellStyle = dataGridViewCellStyle3;
-            this.colPrintCnt.HeaderText = "枚数";
-            this.colPrintCnt.Name = "colPrintCnt";
-            this.colPrintCnt.ReadOnly = true;
-            this.colPrintCnt.Width = 64;
+            this.colWorkQt.DefaultCellStyle = dataGridViewCellStyle3;
+            this.colWorkQt.HeaderText = "枚数";
+            this.colWorkQt.Name = "colWorkQt";
+            this.colWorkQt.ReadOnly = true;
+            this.colWorkQt.Width = 64;
             //
             // lblPrintCnt
             //

@@ -107,7 +107,7 @@ namespace App
             if (e.ColumnIndex < 0 & e.RowIndex >= 0)
             {
                 DataGridViewEx dgv = (DataGridViewEx)sender;
-                Color ci = (dgv.Rows[e.RowIndex].Selected) ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+                Color fore = (dgv.Rows[e.RowIndex].Selected) ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
                 e.Handled = true;
                 Rectangle rect = e.CellBounds;
@@ -115,7 +115,7 @@ namespace App
                 using (Font font = new Font("BIZ UDゴシック", 12F, FontStyle.Regular))
                 {
                     TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), font, rect,
-                        ci, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                        fore, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
                 }
             }
         }
@@ -204,7 +204,7 @@ namespace App
             else
             {
                 // 送り状データ取得
-                var orderData = await this.Output();
+                var orderData = await this.GetInvoice();
                 if (orderData.Code == 200)
                 {
                     // 注文データ登録
@@ -244,7 +244,7 @@ namespace App
         /// 送り状データ取得処理
         /// </summary>
         /// <returns>送り状データ</returns>
-        public async Task<GetInvoiceResponse> Output()
+        public async Task<GetInvoiceResponse> GetInvoice()
         {
             // 事前チェック
             await Database.GetInstance.RefleshAccessToken();
@@ -261,10 +261,10 @@ namespace App
                                         Session.GetInstance.SystemInfo.ApiGetOrder);
 
             // REQ作成
-            List<string> SList = new List<string>();
+            List<string> carrierCodes = new List<string>();
             foreach (var item in shipList)
             {
-                SList.Add(item);
+                carrierCodes.Add(item);
             }
 
             var req = new ShipmentsLabelRequestRequest
@@ -272,7 +272,7 @@ namespace App
                 reference_id = this.txtOrderNo.Text,
                 delivery_client_code = Session.GetInstance.SystemInfo.ApiDeliveryClientCode,
                 shipping_date = shipDate,
-                carrier_codes = SList
+                carrier_codes = carrierCodes
             };
             string json = Util.ToJson(req);
 

@@ -119,7 +119,7 @@ namespace App
             e.Graphics.PageUnit = GraphicsUnit.Millimeter;
 
             // 描画処理呼出し
-            ParseCommand(e.Graphics);
+            DrawLabel(e.Graphics);
 
             // 印刷終了
             e.HasMorePages = false;
@@ -142,32 +142,32 @@ namespace App
             // ホスト名またはIPアドレスとして不正な値はコマンドに渡さない
             if (Uri.CheckHostName(ipAddr) == UriHostNameType.Unknown) { return; }
 
-            Process p1 = new Process();
+            Process process = new Process();
 
             // 起動するシェル
-            p1.StartInfo.FileName = System.Environment.GetEnvironmentVariable("ComSpec");
+            process.StartInfo.FileName = System.Environment.GetEnvironmentVariable("ComSpec");
             // シェルを使用する
-            p1.StartInfo.UseShellExecute = true;
+            process.StartInfo.UseShellExecute = true;
             // 標準出力をリダイレクト
-            p1.StartInfo.RedirectStandardOutput = false;
+            process.StartInfo.RedirectStandardOutput = false;
             // 標準入力をリダイレクト
-            p1.StartInfo.RedirectStandardInput = false;
+            process.StartInfo.RedirectStandardInput = false;
             // コンソール・ウィンドウの開閉指定
-            p1.StartInfo.CreateNoWindow = false;
+            process.StartInfo.CreateNoWindow = false;
 
-            p1.StartInfo.Arguments = string.Format(@"/c ping -t {0}", ipAddr);
+            process.StartInfo.Arguments = string.Format(@"/c ping -t {0}", ipAddr);
 
             // 起動
-            p1.Start();
+            process.Start();
 
             // プロセスの解放
-            p1.Close();
+            process.Close();
         }
 
         /// <summary>
         /// ラベル文字列とバーコードを印字
         /// </summary>
-        private void ParseCommand(Graphics g)
+        private void DrawLabel(Graphics g)
         {
             //ラベル文字列表示
             DrawString(g);
@@ -239,17 +239,17 @@ namespace App
         /// <summary>
         /// バーコードを生成する
         /// </summary>
-        /// <param name="url">バーコード化する値</param>
+        /// <param name="value">バーコード化する値</param>
         /// <param name="type">バーコード種別</param>
         /// <returns>バーコード画像</returns>
-        private Bitmap GenerateBarcode(string url, string type)
+        private Bitmap GenerateBarcode(string value, string type)
         {
-            ZXing.BarcodeWriter jcBarcode = null;
+            ZXing.BarcodeWriter barcodeWriter = null;
 
             // バーコードタイプごとに設定を定める
             if (rdoCode39.Checked)
             {
-                jcBarcode = new ZXing.BarcodeWriter
+                barcodeWriter = new ZXing.BarcodeWriter
                 {
                     Format = ZXing.BarcodeFormat.CODE_39,
                     Options = new ZXing.Common.EncodingOptions
@@ -260,7 +260,7 @@ namespace App
             }
             else if (rdoCode128.Checked)
             {
-                jcBarcode = new ZXing.BarcodeWriter
+                barcodeWriter = new ZXing.BarcodeWriter
                 {
                     Format = ZXing.BarcodeFormat.CODE_128,
                     Options = new ZXing.Common.EncodingOptions
@@ -272,7 +272,7 @@ namespace App
             }
             else if (type == "Nw7")
             {
-                jcBarcode = new ZXing.BarcodeWriter
+                barcodeWriter = new ZXing.BarcodeWriter
                 {
                     Format = ZXing.BarcodeFormat.CODABAR,
                     Options = new ZXing.Common.EncodingOptions
@@ -283,7 +283,7 @@ namespace App
             }
 
             // バーコード生成
-            return jcBarcode.Write(url);
+            return barcodeWriter.Write(value);
         }
     }
 }
