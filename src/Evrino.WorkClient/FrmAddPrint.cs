@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Security.Policy;
 using System.Text;
 using System.Windows.Forms;
 
@@ -557,11 +555,11 @@ namespace App
                 Database.GetInstance.PutLog(
                     messageType,
                     message,
-                    string.Format($"注文番号=>{this.txtOrderNo.Text}" +
+                    $"注文番号=>{this.txtOrderNo.Text}" +
                     $"／伝票番号=>{this.lblDelvNoVal.Text}" +
                     $"／発送会社=>{this.lblShipNmVal.Text}" +
                     $"／個口数=>{this.txtPrintCnt.Text}" +
-                    $"／作業者名=>{this.txtWorkerNm.Text}"),
+                    $"／作業者名=>{this.txtWorkerNm.Text}",
                     2);
             }
             else
@@ -569,7 +567,7 @@ namespace App
                 Database.GetInstance.PutLog(
                     messageType,
                     message,
-                    string.Format($"注文番号=>{this.txtOrderNo.Text}"),
+                    $"注文番号=>{this.txtOrderNo.Text}",
                     2);
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Evrino.Utility;
@@ -185,7 +184,7 @@ namespace App
             Session.GetInstance.GetSystemData(true);
 
             //待機ログ
-            Database.GetInstance.PutLog(Defines.LogStatus.WAIT, string.Format("発行PCを起動しました。"));
+            Database.GetInstance.PutLog(Defines.LogStatus.WAIT, "発行PCを起動しました。");
         }
 
         /// <summary>

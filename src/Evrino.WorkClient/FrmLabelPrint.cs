@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Security.AccessControl;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -602,7 +601,7 @@ namespace App
 
             bp.Clear();
             bp.Append("p1", DbParameterType.NVarChar, orderNo);
-            bp.Append("p2", DbParameterType.Numeric, Util.GetInt(shipCd));
+            bp.Append("p2", DbParameterType.Numeric, shipCd);
             bp.Append("p3", DbParameterType.VarChar, Config.GetInstance.ProcNo);
             bp.Append("p4", DbParameterType.VarChar, Config.GetInstance.LineNo);
 

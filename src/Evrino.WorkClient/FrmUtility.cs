@@ -1,10 +1,8 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.IO.Ports;
 
 
 
@@ -99,12 +97,6 @@ namespace App
         /// </summary>
         private void TestPrintExec()
         {
-            // ラベル印刷用の入力値を取得
-            var sb = new StringBuilder();
-            string x = this.txtX.Text;
-            string y = this.txtY.Text;
-            string printValue = this.txtPrintValue.Text;
-
             //印字テスト送信
             PrintDocument doc = new PrintDocument();
             doc.PrintController = new StandardPrintController(); // コントローラー設定
@@ -205,7 +197,6 @@ namespace App
         private void DrawCode(Graphics g)
         {
             // 印字パラメータ
-            var type = string.Empty;
             var value = this.txtPrintValue.Text;
             int x = Util.GetInt(this.txtX.Text);
             int y = Util.GetInt(this.txtY.Text);

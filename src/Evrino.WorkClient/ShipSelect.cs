@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using App;
 
 namespace App
 {

@@ -300,7 +300,7 @@ public partial class FrmInheritClient : FrmInheritBase
 		StringBuilder stringBuilder = new StringBuilder();
 		stringBuilder.Clear();
 		stringBuilder.Append("SELECT * FROM CHK_DELV_NO_REM_CNT()");
-		DataTable dataTable = Database.GetInstance.ExecuteGetReader(stringBuilder, (BindParams)null, prmListClear: false);
+		DataTable dataTable = Database.GetInstance.ExecuteGetReader(stringBuilder, null, prmListClear: false);
 		if (dataTable.Rows.Count > 0)
 		{
 			if (!string.IsNullOrEmpty(dataTable.Rows[0][0].ToString()))
