@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
+using Evrino.Utility;
 
 namespace App;
 
@@ -247,7 +248,7 @@ public class FrmInheritBase : Form
 		{
 			// 開けないときは次の画面アクティブ時に再度開く
 			port.Dispose();
-			Logger.Output(1, ex);
+			Logger.Output(LogKind.Error, ex);
 		}
 	}
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
+using Evrino.Utility;
 
 namespace App;
 public partial class FrmInheritClient : FrmInheritBase
@@ -152,7 +153,7 @@ public partial class FrmInheritClient : FrmInheritBase
 
 	protected void Notice(Exception ex)
 	{
-		Logger.Output(1, ex);
+		Logger.Output(LogKind.Error, ex);
 		Notice("MSG_E_99999", ex.Message);
 	}
 
@@ -198,7 +199,7 @@ public partial class FrmInheritClient : FrmInheritBase
 
 	protected void PutLog(Exception ex)
 	{
-		Logger.Output(1, ex);
+		Logger.Output(LogKind.Error, ex);
 		PutLog("MSG_E_99999", ex.Message);
 	}
 

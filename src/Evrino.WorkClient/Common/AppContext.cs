@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Evrino.Utility;
 
 namespace App;
 
@@ -22,7 +23,7 @@ public class AppContext
 		{
 			if (frmInit.ShowDialog() != DialogResult.OK)
 			{
-				Logger.Output(1, frmInit.InitException);
+				Logger.Output(LogKind.Error, frmInit.InitException);
 				MessageBox.Show(frmInit.InitException.Message, frmInit.Tag.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				System.Environment.Exit(1);
 				return new ApplicationContext();
